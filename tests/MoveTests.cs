@@ -3,12 +3,12 @@ using Xunit;
 public class MoveTests : Host
 {
     [Fact]
-    public void HeldDigitMovesOneHumanToAnother()
+    public void DigitAloneMovesHumanZeroAndHeldDigitMovesOneHumanToAnother()
     {
         Start("server 3");
         Press("Alpha2", "Alpha2 Alpha3");
-        Assert.Equal(new[] { 0f, 2f, 2f }, new[] { X(0), X(1), X(2) });
-        Assert.Equal(new[] { "玩家1已传送到玩家2" }, Printed());
+        Assert.Equal(new[] { 1f, 2f, 2f }, new[] { X(0), X(1), X(2) });
+        Assert.Equal(new[] { "玩家0已传送到玩家1", "玩家1已传送到玩家2" }, Printed());
 
         Start("server 3");
         Press("LeftShift Alpha2", "LeftShift Alpha2 Alpha3");

@@ -134,7 +134,7 @@ public partial class YxMod : MonoBehaviour
                     NetChat.Print(string.Format("玩家{0}飞天权限修改成功", index));
                     if (Human.all[index].feitian)
                         UI_WanJia.XianShi(Human.all[0].player.host, "飞天权限启动", TiShiMsgId.GeRenTiShi);
-                    if (index != 0)
+                    if (index != 0 && Human.all[index].feitian)
                         UI_WanJia.XianShi(Human.all[index].player.host, "飞天权限启动", TiShiMsgId.GeRenTiShi);
                     // Only the first matching digit is handled in a frame.
                     break;
@@ -200,9 +200,13 @@ public partial class YxMod : MonoBehaviour
                 }
 
         bool typeAlt = Input.GetKey(KeyCode.LeftAlt) || Input.GetKey(KeyCode.RightAlt);
+        // Digit keys held: one alone is a single press, more make a pair.
+        int shuZiShu = 0;
+        for (int i = 0; i < 9; i++)
+            if (Input.GetKey(KeyCode.Alpha1 + i) || Input.GetKey(KeyCode.Keypad1 + i)) shuZiShu++;
         // Alt takes precedence over Ctrl, and Ctrl over plain digit keys. Only one branch runs for
         // each digit in a frame.
-        for (int i = 0; i <= 9; i++)
+        for (int i = 0; i < 9; i++)
         {
 
             if (typeAlt)
@@ -222,11 +226,11 @@ public partial class YxMod : MonoBehaviour
             {
                 // Holding digit i and pressing another digit j calls MuBiao(i, j). Both must be
                 // below Human.all.Count, so with 3 humans, holding 2 (i=1) and pressing 3 (j=2)
-                // works, but pressing 4 does nothing.
-                if (!Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.Alpha1 + i))
+                // works, but pressing 4 does nothing. A digit pressed alone, without V or G, calls MuBiao(0, i).
+                if (!Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.Alpha1 + i) && shuZiShu > 1)
                 {
 
-                    for (int j = 0; j <= 9; j++)
+                    for (int j = 0; j < 9; j++)
                     {
                         if (j == i) continue;
 
@@ -239,7 +243,7 @@ public partial class YxMod : MonoBehaviour
                 else if (Input.GetKey(KeyCode.LeftShift) && Input.GetKey(KeyCode.Alpha1 + i))
                 {
 
-                    for (int j = 0; j <= 9; j++)
+                    for (int j = 0; j < 9; j++)
                     {
                         if (j == i) continue;
 
@@ -249,7 +253,7 @@ public partial class YxMod : MonoBehaviour
                                     GetHuman.YuanCheng(i, j);
                     }
                 }
-                else if (Input.GetKeyDown(KeyCode.Alpha1 + i))
+                else if (Input.GetKeyDown(KeyCode.Alpha1 + i) && !Input.GetKey(KeyCode.V) && !Input.GetKey(KeyCode.G))
                 {
                     if (i < Human.all.Count)
                         GetHuman.MuBiao(0, i);
