@@ -24,10 +24,9 @@ internal class GradientText
 		};
 		this.PaletteSize = 7;
 		this.Mode = source.Mode;
-		int num = this.Mode;
-		if (num != 1)
+		if (this.Mode != 1)
 		{
-			if (num != 2)
+			if (this.Mode != 2)
 			{
 				this.Template = source.Template;
 			}
@@ -72,11 +71,10 @@ internal class GradientText
 
 	internal string Apply(string text)
 	{
-		int num = this.Mode;
 		string result;
-		if (num != 1)
+		if (this.Mode != 1)
 		{
-			if (num != 2)
+			if (this.Mode != 2)
 			{
 				result = string.Format(Localizer.Get(3710), this.Template, text);
 			}
@@ -89,8 +87,7 @@ internal class GradientText
 					// color. A size of zero would make the modulo throw.
 					builder = builder + string.Format(Localizer.Get(3710), this.Palette[i % this.PaletteSize], text[i]);
 				}
-				text = builder;
-				result = text;
+				result = builder;
 			}
 		}
 		else
@@ -103,18 +100,17 @@ internal class GradientText
 			// Dividing by length means the last character stops one step short of the end color;
 			// for five characters, j reaches 4 of 5 steps. Empty text gives a zero divisor, but
 			// the loop then never runs.
-			float stepR = (end.r - start.r) / (float)length;
-			float stepG = (end.g - start.g) / (float)length;
-			float stepB = (end.b - start.b) / (float)length;
+			float stepR = (end.r - start.r) / length;
+			float stepG = (end.g - start.g) / length;
+			float stepB = (end.b - start.b) / length;
 			string builder = "";
 			for (int j = 0; j < length; j++)
 			{
-				string hex = Localizer.Get(3532) + ColorUtility.ToHtmlStringRGB(new Color(start.r + stepR * (float)j, start.g + stepG * (float)j, start.b + stepB * (float)j));
+				string hex = Localizer.Get(3532) + ColorUtility.ToHtmlStringRGB(new Color(start.r + stepR * j, start.g + stepG * j, start.b + stepB * j));
 				string piece = string.Format(Localizer.Get(3710), hex, text[j]);
 				builder = builder + piece;
 			}
-			text = builder;
-			result = text;
+			result = builder;
 		}
 		return result;
 	}
@@ -126,8 +122,7 @@ internal class GradientText
 		{
 			value = Localizer.Get(3532) + value;
 		}
-		Color color = default(Color);
-		if (ColorUtility.TryParseHtmlString(value, out color))
+		if (ColorUtility.TryParseHtmlString(value, out Color color))
 		{
 			return color;
 		}
