@@ -32,7 +32,7 @@ public class UI_WanJia
             NetChat.Print(msg);
             return;
         }
-        for (int i = 0; i <= Human.all.Count - 1; i++)
+        for (int i = 0; i < Human.all.Count; i++)
             XianShi(Human.all[i].player.host, msg, id);
     }
 }
@@ -54,14 +54,14 @@ public class UI_GongNeng
 
     public static void GuanBiFeiXiang()
     {
-        for (int i = 0; i <= Human.all.Count - 1; i++)
+        for (int i = 0; i < Human.all.Count; i++)
             Human.all[i].feitian = false;
         FeiXiangDuiLie.Clear();
     }
 
     public static void GuanBiShanXian()
     {
-        for (int i = 0; i <= Human.all.Count - 1; i++)
+        for (int i = 0; i < Human.all.Count; i++)
             Human.all[i].shanxian = false;
     }
 }

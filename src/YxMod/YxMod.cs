@@ -104,7 +104,7 @@ public partial class YxMod : MonoBehaviour
             // The global flag is flipped and then copied to every human. This overwrites any
             // per-player change made with V+digit.
             UI_WanJia.allfeitian = !UI_WanJia.allfeitian;
-            for (int i = 0; i <= Human.all.Count - 1; i++)
+            for (int i = 0; i < Human.all.Count; i++)
             {
                 Human.all[i].feitian = UI_WanJia.allfeitian;
                 // Each human is queued through FeiXiangShenQingDuiLie after its flag changes,
@@ -154,7 +154,7 @@ public partial class YxMod : MonoBehaviour
                 UI_GongNeng.GuanBiFeiXiang();
             }
             UI_WanJia.allchaoren = !UI_WanJia.allchaoren;
-            for (int i = 0; i <= Human.all.Count - 1; i++)
+            for (int i = 0; i < Human.all.Count; i++)
                 Human.all[i].chaoren = UI_WanJia.allchaoren;
             UI_WanJia.XianShi("[服务器]:玩家超人权限" + (UI_WanJia.allchaoren ? "开启" : "关闭"), TiShiMsgId.GongNengBianGeng);
 
@@ -169,7 +169,7 @@ public partial class YxMod : MonoBehaviour
                     UI_GongNeng.GuanBiShanXian();
                 }
                 UI_WanJia.allshanxian = !UI_WanJia.allshanxian;
-                for (int i = 0; i <= Human.all.Count - 1; i++)
+                for (int i = 0; i < Human.all.Count; i++)
                     Human.all[i].shanxian = UI_WanJia.allshanxian;
                 UI_WanJia.XianShi("[服务器]:玩家闪现权限" + (UI_WanJia.allshanxian ? "开启" : "关闭"), TiShiMsgId.GongNengBianGeng);
             }
