@@ -123,19 +123,18 @@ public partial class YxMod : MonoBehaviour
                 // a message and ends the scan.
                 if (Input.GetKey(KeyCode.V) && (Input.GetKeyDown(KeyCode.Alpha1 + i)))
                 {
-                    int index = i;
-                    if (index >= Human.all.Count)
+                    if (i >= Human.all.Count)
                     {
-                        NetChat.Print(string.Format("踢出玩家编号(0-5){0}不存在!", index));
+                        NetChat.Print(string.Format("踢出玩家编号(0-5){0}不存在!", i));
                         break;
                     }
-                    Human.all[index].feitian = !Human.all[index].feitian;
-                    UI_GongNeng.FeiXiangShenQingDuiLie(Human.all[index]);
-                    NetChat.Print(string.Format("玩家{0}飞天权限修改成功", index));
-                    if (Human.all[index].feitian)
+                    Human.all[i].feitian = !Human.all[i].feitian;
+                    UI_GongNeng.FeiXiangShenQingDuiLie(Human.all[i]);
+                    NetChat.Print(string.Format("玩家{0}飞天权限修改成功", i));
+                    if (Human.all[i].feitian)
                         UI_WanJia.XianShi(Human.all[0].player.host, "飞天权限启动", TiShiMsgId.GeRenTiShi);
-                    if (index != 0 && Human.all[index].feitian)
-                        UI_WanJia.XianShi(Human.all[index].player.host, "飞天权限启动", TiShiMsgId.GeRenTiShi);
+                    if (i != 0 && Human.all[i].feitian)
+                        UI_WanJia.XianShi(Human.all[i].player.host, "飞天权限启动", TiShiMsgId.GeRenTiShi);
                     // Only the first matching digit is handled in a frame.
                     break;
                 }
