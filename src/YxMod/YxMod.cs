@@ -161,17 +161,15 @@ public partial class YxMod : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.F11) && NetGame.isServer)
         {
+            if (!UI_GongNeng.shanxianxitong_KaiGuan)
             {
-                if (!UI_GongNeng.shanxianxitong_KaiGuan)
-                {
-                    UI_GongNeng.shanxianxitong_KaiGuan = true;
-                    UI_GongNeng.GuanBiShanXian();
-                }
-                UI_WanJia.allshanxian = !UI_WanJia.allshanxian;
-                for (int i = 0; i < Human.all.Count; i++)
-                    Human.all[i].shanxian = UI_WanJia.allshanxian;
-                UI_WanJia.XianShi("[服务器]:玩家闪现权限" + (UI_WanJia.allshanxian ? "开启" : "关闭"), TiShiMsgId.GongNengBianGeng);
+                UI_GongNeng.shanxianxitong_KaiGuan = true;
+                UI_GongNeng.GuanBiShanXian();
             }
+            UI_WanJia.allshanxian = !UI_WanJia.allshanxian;
+            for (int i = 0; i < Human.all.Count; i++)
+                Human.all[i].shanxian = UI_WanJia.allshanxian;
+            UI_WanJia.XianShi("[服务器]:玩家闪现权限" + (UI_WanJia.allshanxian ? "开启" : "关闭"), TiShiMsgId.GongNengBianGeng);
         }
 
         if (Input.GetKeyDown(KeyCode.PageDown))
