@@ -53,10 +53,10 @@ public class VoteTests : Host
     {
         Start("server 1");
         MapVote.StopVote(Human.all[0]);
-        CommandLine.ignore(CommandLine.splitString("  /kick   /startmapvote "));
+        CommandLine.execute(CommandLine.splitString("  /kick   /startmapvote "));
         Assert.Empty(Printed());
 
-        CommandLine.ignore(CommandLine.splitString(" /startmapvote  now"));
+        CommandLine.execute(CommandLine.splitString(" /startmapvote  now"));
         MapVote.StartVote(Human.all[0]);
         Assert.Equal(new[] { "玩家0发起了地图投票" }, Printed());
     }

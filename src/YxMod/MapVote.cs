@@ -24,7 +24,7 @@ public class Gv
 {
     public static void ToggleVote()
     {
-        CommandLine.ignore(CommandLine.splitString(MapVote.TouPiaoZhong ? "/stopmapvote" : "/startmapvote"));
+        CommandLine.execute(CommandLine.splitString(MapVote.TouPiaoZhong ? "/stopmapvote" : "/startmapvote"));
     }
 }
 
@@ -36,7 +36,7 @@ public class CommandLine
     }
 
     // Runs the map vote commands for the human of this machine; any other command does nothing.
-    public static void ignore(string[] words)
+    public static void execute(string[] words)
     {
         Human h = Human.all.Find(x => x.player.host == NetGame.instance.local);
         if (h == null || words.Length == 0) return;

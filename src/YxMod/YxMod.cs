@@ -80,10 +80,10 @@ public partial class YxMod : MonoBehaviour
         // locally through CommandLine when YxModServer is set, or sends it to the server.
         if (Input.GetKeyDown(KeyCode.Mouse3) || Input.GetMouseButtonDown(3) || Input.GetKeyDown(KeyCode.B))
             if (NetGame.isServer) MapVote.StartVote(Human.all[0]);
-            else if (NetGame.isClient) if (YxModServer) CommandLine.ignore(CommandLine.splitString("/startmapvote")); else NetLocalPlayer.Cmd_ExecuteCommandLine(NetGame.instance, "/startmapvote");
+            else if (NetGame.isClient) if (YxModServer) CommandLine.execute(CommandLine.splitString("/startmapvote")); else NetLocalPlayer.Cmd_ExecuteCommandLine(NetGame.instance, "/startmapvote");
         if (Input.GetKeyDown(KeyCode.Mouse4) || Input.GetMouseButtonDown(4) || Input.GetKeyDown(KeyCode.R))
             if (NetGame.isServer) MapVote.StopVote(Human.all[0]);
-            else if (NetGame.isClient) if (YxModServer) CommandLine.ignore(CommandLine.splitString("/stopmapvote")); else NetLocalPlayer.Cmd_ExecuteCommandLine(NetGame.instance, "/stopmapvote");
+            else if (NetGame.isClient) if (YxModServer) CommandLine.execute(CommandLine.splitString("/stopmapvote")); else NetLocalPlayer.Cmd_ExecuteCommandLine(NetGame.instance, "/stopmapvote");
         // This is read again in the digit loop to choose the Ctrl branch.
         bool typeCtrl = Input.GetKey(KeyCode.LeftControl) || Input.GetKey(KeyCode.RightControl);
         if (typeCtrl)
