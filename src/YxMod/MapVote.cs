@@ -20,7 +20,7 @@ public class MapVote
     }
 }
 
-public class Gv
+public class MapVoteToggle
 {
     public static void ToggleVote()
     {

@@ -87,7 +87,7 @@ public partial class YxMod : MonoBehaviour
         // This is read again in the digit loop to choose the Ctrl branch.
         bool typeCtrl = Input.GetKey(KeyCode.LeftControl) || Input.GetKey(KeyCode.RightControl);
         if (typeCtrl)
-            if (Input.GetKeyDown(KeyCode.F)) Gv.ToggleVote();
+            if (Input.GetKeyDown(KeyCode.F)) MapVoteToggle.ToggleVote();
         if (Input.GetKeyDown(KeyCode.F2))
             WorkshopRepository.Trigger_OpenLobbyLevelWorkshopGui();
         if (Input.GetKeyDown(KeyCode.F3))
